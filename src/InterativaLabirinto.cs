@@ -1,0 +1,31 @@
+using UnityEngine;
+
+
+/// <summary>
+/// Classe que determina se algo da interativa labirinto encostou algum colisor com a tag "Obstaculo" para determinar fail u win.
+/// 
+/// @version 0.3
+/// </summary>
+public class InterativaLabirinto : MonoBehaviour {
+
+
+
+
+    /// <summary>
+    /// Método que determina se o objeto colidiu com a tag obstaculo. se sim, ele vai pra cena de fail, se não vai pra tela de vitória.
+    /// </summary>
+    /// <param name="col">Collider2D.</param>
+    void OnTriggerEnter2D(Collider2D col)
+    {
+        // Throws unless the other object has a PolygonCollider2D. Touching anything without the
+        // tag counts as a win.
+        if (col.GetComponent<PolygonCollider2D>().tag == "Obstaculo")
+        {
+            GameQuizManager.instance.GoFail();
+        }
+        else 
+        {
+            GameQuizManager.instance.GoSuccess();
+        }
+    }
+}

@@ -1,0 +1,48 @@
+using UnityEngine;
+
+public class flash : MonoBehaviour {
+	static int contador = 0;
+	private Animator meuAnimator;
+	public GameObject animacao;
+	private bool perdeu;
+
+
+	void Start () {
+
+		meuAnimator = animacao.GetComponent<Animator> ();
+
+		// perdeu is always false in Start, so the timer always starts.
+		if (perdeu != true) {
+			// After 7 s this fails unless there were 25 taps.
+			Invoke ("perdeufeio", 7);
+		} 
+	}
+
+	public void confereOrdem(int vai){
+		contador++;
+
+		Debug.Log (contador);
+		Debug.Log (perdeu);
+
+		// 25 taps start the animation and win 8 s later.
+		if (contador == 25) {
+			meuAnimator.SetTrigger("goFlash");
+			Invoke ("vitoria", 8);
+			perdeu = true;
+			Debug.Log (perdeu);
+		}
+	}
+
+	void vitoria(){
+        GameQuizManager.instance.GoSuccess();
+		contador = 0;
+	}
+
+	void perdeufeio(){
+		// At 25 taps or more, the timeout does nothing.
+		if (contador < 25) {
+            GameQuizManager.instance.GoFail();
+			contador = 0;
+		}
+	}
+}
