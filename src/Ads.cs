@@ -95,6 +95,15 @@ public class Ads : MonoBehaviour {
         }
     }
 
+    /// <summary>
+    /// OnDestroy solta e destrói o interstitial deste objeto.
+    /// </summary>
+    void OnDestroy(){
+        MeuInterstitial.OnAdFailedToLoad -= HandleOnAdFailedToLoad;
+        MeuInterstitial.OnAdClosed -= HandleOnAdClosed;
+        MeuInterstitial.Destroy();
+    }
+
 
 
 }

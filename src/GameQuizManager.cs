@@ -32,9 +32,9 @@ public class GameQuizManager : MonoBehaviour
         if (instance == null) {
             instance = this;
 		} else if (instance != this) {
-            // A duplicate still reaches the DontDestroyOnLoad calls below in this same Awake,
-            // since Destroy only takes effect at the end of the frame.
+            // A duplicate stops here, so neither it nor its questionBoard is kept.
             Destroy (this.gameObject);
+            return;
 		}
 		
 

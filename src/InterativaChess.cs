@@ -19,6 +19,11 @@ public class InterativaChess : MonoBehaviour {
     /// <param name="col">Colisor que será usado para saber se encostou ou não no colisor da energia.</param>
 	void OnTriggerEnter2D(Collider2D col){
 
+		// Once the energy was reached, nothing else counts until the win.
+		if (IsInvoking("tempovitoria")) {
+			return;
+		}
+
 		// Throws if the touching object has no BoxCollider2D. Touching energy waits 3 s before
 		// moving to the next question.
 		if (col.GetComponent<BoxCollider2D> ().tag == "energia") {

@@ -53,10 +53,13 @@ public class InterativaDragRelacione2 : MonoBehaviour {
             }
             
          } else{
-            // Any wrong object fails at once and resets the shared count. jausouesse stays set on
-            // places that already counted.
+            // Any wrong object fails at once and resets the shared count and every place's
+            // jausouesse, so each place counts again.
             GameQuizManager.instance.GoFail();
             contadorDeAcertos = 0;
+            foreach (InterativaDragRelacione2 lugar in FindObjectsOfType<InterativaDragRelacione2>()) {
+                lugar.jausouesse = false;
+            }
          }
 		
 	}

@@ -8,7 +8,7 @@ using UnityEngine;
 public class Kriptosuperman : MonoBehaviour {
 
 	/// <summary>
-	/// Static click count, never reset in the code shown.
+	/// Static click count, shared by every copy. Start sets it back to zero.
 	/// </summary>
 	static int contagem = 0;
 
@@ -17,6 +17,7 @@ public class Kriptosuperman : MonoBehaviour {
     /// any of the Update methods is called the first time.
     /// </summary>
 	void Start () {
+		contagem = 0;
         // Fails 6 s after start no matter what the player does.
         Invoke("tempoderrota", 6f);      
 		// Schedules "morreu", which this class does not declare, so that call does nothing.

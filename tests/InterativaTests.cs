@@ -120,18 +120,25 @@ public class InterativaTests : Cena
 		Assert.Equal("q1", Mostrada);
 	}
 
-	[Fact]
-	public void DragAndDrop_moves_the_piece_and_five_right_places_win(){
-		var q = Pergunta();
-		var check = Inativo("check", q);
+	/// <summary>Five places lugar1..lugar5, each taking peca1..peca5, then the five pieces.</summary>
+	GameObject[] Relacione2(GameObject q, GameObject check){
 		var lugares = Enumerable.Range(1, 5).Select(i => {
 			var lugar = Com<BoxCollider2D>("lugar" + i, q);
 			var relacione = lugar.AddComponent<InterativaDragRelacione2>();
 			relacione.itselfname = "peca" + i;
 			relacione.greencheck = check;
 			return lugar;
-		}).ToArray();
-		var pecas = Enumerable.Range(1, 5).Select(i => Com<BoxCollider2D>("peca" + i, q)).ToArray();
+		});
+		return lugares.Concat(Enumerable.Range(1, 5).Select(i => Com<BoxCollider2D>("peca" + i, q))).ToArray();
+	}
+
+	[Fact]
+	public void DragAndDrop_moves_the_piece_and_five_right_places_win(){
+		var q = Pergunta();
+		var check = Inativo("check", q);
+		var objetos = Relacione2(q, check);
+		var lugares = objetos.Take(5).ToArray();
+		var pecas = objetos.Skip(5).ToArray();
 		pecas[0].AddComponent<DragAndDrop>();
 		Com<Camera>("camera", null, "MainCamera").transform.position = new Vector3(1, 2, -10);
 		Comeca();
@@ -152,15 +159,19 @@ public class InterativaTests : Cena
 	}
 
 	[Fact]
-	public void InterativaDragRelacione2_a_wrong_piece_fails(){
+	public void InterativaDragRelacione2_a_wrong_piece_fails_and_every_place_counts_again(){
 		var q = Pergunta();
-		var lugar = Com<BoxCollider2D>("lugar", q);
-		lugar.AddComponent<InterativaDragRelacione2>().itselfname = "peca1";
-		var peca = Com<BoxCollider2D>("peca2", q);
+		var objetos = Relacione2(q, Inativo("check", q));
 		Comeca();
 
-		Toca(peca, lugar);
+		Toca(objetos[5], objetos[0]);
+		Toca(objetos[6], objetos[0]);
 		Perdeu();
+		Recomeca();
+		for (int i = 0; i < 5; i++) {
+			Toca(objetos[5 + i], objetos[i]);
+		}
+		Assert.Equal("q1", Mostrada);
 	}
 
 	/// <summary>Five places, each taking a1..a5 in the first order or b1..b5 in the second.</summary>
@@ -277,11 +288,15 @@ public class InterativaTests : Cena
 
 		Toca(torre, nave);
 		Perdeu();
+		Recomeca();
 		Toca(torre, energia);
 		Assert.True(torre.GetComponent<InterativaChess>().greencheck.activeSelf);
+		Toca(torre, energia);
+		Toca(torre, nave);
 		Espera(2.9f);
 		Assert.Equal("q0", Mostrada);
 		Espera(0.2f);
+		Assert.Equal("Quiz", CenaCarregada);
 		Assert.Equal("q1", Mostrada);
 	}
 
@@ -393,8 +408,9 @@ public class InterativaTests : Cena
 	}
 
 	[Fact]
-	public void Kriptosuperman_a_click_wins_after_3s_and_Fail_comes_at_6s_whatever_happens(){
+	public void Kriptosuperman_a_click_wins_after_3s_each_play_and_Fail_comes_at_6s_whatever_happens(){
 		var kripto = Obj("kripto", Pergunta()).AddComponent<Kriptosuperman>();
+		var deNovo = Obj("kripto", Pergunta()).AddComponent<Kriptosuperman>();
 		Comeca();
 
 		Aperta(() => kripto.confereOrdem(1));
@@ -402,8 +418,10 @@ public class InterativaTests : Cena
 		Assert.Equal("q0", Mostrada);
 		Espera(0.2f);
 		Ganhou();
+		Aperta(() => deNovo.confereOrdem(1));
 		Assert.Contains("Trying to Invoke method: Kriptosuperman.morreu couldn't be called.", Saida(() => Espera(3)));
 		Assert.Equal("Fail", CenaCarregada);
+		Assert.Equal("q2", Mostrada);
 	}
 
 	[Fact]

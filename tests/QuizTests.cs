@@ -37,17 +37,21 @@ public class QuizTests : Cena
 	}
 
 	[Fact]
-	public void A_second_manager_destroys_itself_and_the_first_stays(){
+	public void A_second_manager_destroys_itself_keeps_not_its_board_and_the_first_stays(){
 		Comeca();
 		var primeiro = GameQuizManager.instance;
 
 		var outro = Inativo("outro", null);
-		outro.AddComponent<GameQuizManager>().questionBoard = board;
+		var outroBoard = new GameObject("outroBoard");
+		outro.AddComponent<GameQuizManager>().questionBoard = outroBoard;
 		outro.SetActive(true);
 		Espera(0);
 
 		Assert.True(outro == null);
 		Assert.Same(primeiro, GameQuizManager.instance);
+		Recomeca();
+		Assert.True(outroBoard == null);
+		Assert.Equal("q0", Mostrada);
 	}
 
 	[Fact]

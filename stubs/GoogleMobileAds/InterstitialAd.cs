@@ -1,5 +1,6 @@
 // Stand-in for the GoogleMobileAds SDK (AdMob): only what Ads.cs calls. There is no ad network
-// here: LoadAd makes the ad loaded, and Show prints it and closes it, as a viewer would.
+// here: LoadAd makes the ad loaded, Show prints it and closes it, as a viewer would, and Destroy
+// unloads it.
 using System;
 
 namespace GoogleMobileAds.Api
@@ -45,6 +46,10 @@ namespace GoogleMobileAds.Api
 			Console.WriteLine("Interstitial " + adUnitId + " shown");
 			loaded = false;
 			OnAdClosed?.Invoke(this, EventArgs.Empty);
+		}
+
+		public void Destroy(){
+			loaded = false;
 		}
 	}
 }

@@ -117,6 +117,9 @@ namespace UnityEngine
 			}
 			go.destroyed = go.transform.destroyed = true;
 			foreach (var component in go.GetComponents<Component>()) {
+				if (component is MonoBehaviour script && script.awoken) {
+					script.Call("OnDestroy");
+				}
 				component.destroyed = true;
 				behaviours.Remove(component as MonoBehaviour);
 			}
