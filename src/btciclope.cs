@@ -18,15 +18,11 @@ public class btciclope : MonoBehaviour {
 		meuAnimator1 = animacao1.GetComponent<Animator> ();
 	}
 
-	public void shoot(GameObject pretinn){
+	public void shoot(GameObject projetil){
 
-		// Throws if pretinn has no ciclopscript.
-		ciclopscript x = pretinn.GetComponent<ciclopscript> ();
-
-
-
-		// isright reflects the last trigger the projectile touched.
-		if (x.isright) {
+		// Throws if projetil has no ciclopscript. isright reflects the last trigger the projectile
+		// touched.
+		if (projetil.GetComponent<ciclopscript> ().isright) {
 		contador++;
 		if (contador == 1) {
 			meuAnimator.SetTrigger ("dispara");
