@@ -40,7 +40,7 @@ public class InterativaJutso : MonoBehaviour {
 
 			// The 6th button wins one second later.
 			if (numeroBotao == 6) {
-				StartCoroutine (MyMethod());
+				StartCoroutine (tempovitoria());
 			}
 
         // se não for igual, então, ele retorna com um método da classe GameQuizManager para ir para cena de Fail
@@ -71,7 +71,7 @@ public class InterativaJutso : MonoBehaviour {
 	}
 
 
-	IEnumerator MyMethod()
+	IEnumerator tempovitoria()
 	{
 		Debug.Log("Before Waiting 1 seconds");
 		// Waits one second before moving to the next question.
