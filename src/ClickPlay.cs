@@ -12,11 +12,11 @@ public class ClickPlay : MonoBehaviour {
 		meuBotao.SetActive (false);
 		// The button comes back after tempoParaVoltarBt seconds, even if this component is
 		// disabled in the meantime.
-		Invoke ("desabilitaBotao", tempoParaVoltarBt);
+		Invoke ("habilitaBotao", tempoParaVoltarBt);
 
 	}
 
-	private void desabilitaBotao(){
+	private void habilitaBotao(){
 		meuBotao.SetActive (true);
 	}
 }
