@@ -19,7 +19,7 @@ public class IronManSalva : MonoBehaviour {
     /// </summary>
     void Start(){
         // Fails after 24 s unless the energy was reached before that.
-        Invoke("tempovitoria", 24);
+        Invoke("tempoderrota", 24);
     }
 
     /// <summary>
@@ -41,7 +41,7 @@ public class IronManSalva : MonoBehaviour {
     /// <summary>
     /// Método que determina se o tempo passou e ele perdeu o jogo.
     /// </summary>
-    void tempovitoria(){
+    void tempoderrota(){
         // Fails only if no energy was touched in time.
         if (ganhou == false)
         {
