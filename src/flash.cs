@@ -4,15 +4,15 @@ public class flash : MonoBehaviour {
 	static int contador = 0;
 	private Animator meuAnimator;
 	public GameObject animacao;
-	private bool perdeu;
+	private bool ganhou;
 
 
 	void Start () {
 
 		meuAnimator = animacao.GetComponent<Animator> ();
 
-		// perdeu is always false in Start, so the timer always starts.
-		if (perdeu != true) {
+		// ganhou is always false in Start, so the timer always starts.
+		if (ganhou != true) {
 			// After 7 s this fails unless there were 25 taps.
 			Invoke ("perdeufeio", 7);
 		} 
@@ -22,14 +22,14 @@ public class flash : MonoBehaviour {
 		contador++;
 
 		Debug.Log (contador);
-		Debug.Log (perdeu);
+		Debug.Log (ganhou);
 
 		// 25 taps start the animation and win 8 s later.
 		if (contador == 25) {
 			meuAnimator.SetTrigger("goFlash");
 			Invoke ("vitoria", 8);
-			perdeu = true;
-			Debug.Log (perdeu);
+			ganhou = true;
+			Debug.Log (ganhou);
 		}
 	}
 
